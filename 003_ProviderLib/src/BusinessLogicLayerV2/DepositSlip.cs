@@ -1,13 +1,16 @@
 using System;
 
-namespace ProviderLib.Base
+using Castle.ActiveRecord;
+using DepositWiz.Definitions;
+
+namespace ProviderLib.BusinessLogicLayerV2
 {
     /// <summary>
     /// Totals are recomputed from DepositItems on every call, so editing an item is reflected at
     /// once.
     /// </summary>
     [Serializable]
-    public class DepositSlip
+    public partial class DepositSlip
     {
         /// <summary>
         /// The default name holds only the day, so two slips created on the same day get the same
@@ -24,12 +27,14 @@ namespace ProviderLib.Base
             depositItems = new SortableBindingList<DepositItem>();
         }
         
+        [Property, ValidateNonEmpty("Deposit name cannot be empty.")]
         public string DepositName
         { 
             get { return depositName; } 
             set { depositName = value; }
         }
 
+        [Property]
         public DateTime Date
         {
             get { return date; }
@@ -48,6 +53,7 @@ namespace ProviderLib.Base
             set { depositAccountId = value; } 
         }
 
+        [Property]
         public decimal LessCashReceived 
         { 
             get { return lessCashReceived; } 

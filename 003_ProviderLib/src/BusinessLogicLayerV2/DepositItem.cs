@@ -2,14 +2,17 @@ using System;
 using System.ComponentModel;
 using System.Collections;
 
-namespace ProviderLib.Base
+using Castle.ActiveRecord;
+using DepositWiz.Definitions;
+
+namespace ProviderLib.BusinessLogicLayerV2
 {
     /// <summary>
     /// propErrors keeps one message per property, where an empty string means valid. IDataErrorInfo
     /// hands these messages to bound controls.
     /// </summary>
     [Serializable]
-    public class DepositItem : System.ComponentModel.IDataErrorInfo
+    public partial class DepositItem : System.ComponentModel.IDataErrorInfo
     {
         private TransactionType transactionType;
 
@@ -32,6 +35,7 @@ namespace ProviderLib.Base
             Name = "";
         }
 
+        [Property]
         public TransactionType TransactionType
         {
             get { return transactionType; }
@@ -44,6 +48,7 @@ namespace ProviderLib.Base
             }
         }
 
+        [Property]
         public decimal Amount
         {
             get { return amount; }
@@ -70,6 +75,7 @@ namespace ProviderLib.Base
             }
         }
 
+        [Property]
         public string CheckDate
         {
             get { return checkDate; }
@@ -115,6 +121,7 @@ namespace ProviderLib.Base
             }
         }
 
+        [Property]
         public string Name
         {
             get { return name; }
@@ -132,6 +139,7 @@ namespace ProviderLib.Base
             }
         }
 
+        [Property]
         public string CheckNumber
         {
             get { return checkNumber; }

@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Builds every project of the solution and runs all tests under Mono with a display (Xvfb).
+# Prints "N passed, N failed" and exits non-zero when anything fails.
+set -uo pipefail
+cd "$(dirname "$0")"
+
+dotnet build DepositWiz.slnx -nologo -v quiet || exit 1
+
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The tests keep their settings file under a temporary HOME, never the user's own.
+test_home="$(mktemp -d)"
+HOME="$test_home" XDG_CONFIG_HOME= MONO_IOMAP=all xvfb-run -a mono "$runner" \
+    tests/DepositWiz.Tests/bin/Debug/net48/DepositWiz.Tests.dll -noshadow 2>&1 | tee "$test_home/run.log"
+status=${PIPESTATUS[0]}
+
+summary="$(grep -E 'Total: [0-9]+' "$test_home/run.log" | tail -1)"
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
+if [ -z "$summary" ]; then
+    echo "0 passed, 1 failed"
+    exit 1
+fi
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
+[ "$status" -eq 0 ] && [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ]
