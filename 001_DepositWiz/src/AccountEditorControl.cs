@@ -27,6 +27,27 @@ namespace DepositWiz
         private void AttachExtraEvents()
         {
             accountNameTextBox.TextChanged += accountNameTextBox_TextChanged;
+            accountNameTextBox.Validated += AccountField_Validated;
+            bankNameTextBox.Validated += AccountField_Validated;
+            txtMICRSample.Validated += AccountField_Validated;
+        }
+
+        /// <summary>
+        /// Sets the error of each field that has a rule from the account's IDataErrorInfo, for a
+        /// runtime whose ErrorProvider does not read it from its DataSource (Mono).
+        /// </summary>
+        private void ShowAccountErrors()
+        {
+            System.ComponentModel.IDataErrorInfo account = GetCurrentDepositAccount();
+            foreach (Control field in new Control[] { accountNameTextBox, bankNameTextBox, txtMICRSample })
+            {
+                errorProvider1.SetError(field, account == null ? "" : account[field.DataBindings[0].BindingMemberInfo.BindingField]);
+            }
+        }
+
+        private void AccountField_Validated(object sender, EventArgs e)
+        {
+            ShowAccountErrors();
         }
 
         private void AttachDataSources()
@@ -78,16 +99,17 @@ namespace DepositWiz
         }
 
         /// <summary>
-        /// MicrCode is changed on the account object, not through the text box, so ResetCurrentItem
+        /// MicrCode is changed on the account object, not through the text box, so ResetBindings
         /// makes the bindings read the new value. The caret is then put at the end and scrolled
         /// into view so the newest character shows.
         /// </summary>
         private void ReDrawMICRPreview()
         {
-            depositAccountsBindingSource.ResetCurrentItem();
+            depositAccountsBindingSource.ResetBindings(false);
             txtMICRSample.SelectionLength = 0;
             txtMICRSample.SelectionStart = txtMICRSample.Text.Length;
             txtMICRSample.ScrollToCaret();
+            ShowAccountErrors();
         }
 
         /// <summary>
@@ -168,7 +190,7 @@ namespace DepositWiz
 
         public void RefreshControlBindings()
         {
-            this.depositAccountsBindingSource.ResetCurrentItem();
+            this.depositAccountsBindingSource.ResetBindings(false);
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace DepositWiz
         public frmMain()
         {
             InitializeComponent();
+            displayAccountsBindingSource.PositionChanged += displayAccountsBindingSource_PositionChanged;
 
             // Binding reaches into DepositAccountBLL.Instance, so it is done only at run time and
             // not while the designer hosts the form.
@@ -555,6 +556,17 @@ namespace DepositWiz
             // above.
             this.displayDepositSlipsBindingSource.DataSource = account;
             this.displayDepositSlipsBindingSource.DataMember = "DepositSlipsBindingListView";
+        }
+
+        /// <summary>
+        /// Mono raises only PositionChanged, not CurrentChanged, when the first account arrives.
+        /// </summary>
+        private void displayAccountsBindingSource_PositionChanged(object sender, EventArgs e)
+        {
+            if (displayAccountsBindingSource.Position >= 0 && displayAccountsBindingSource.Position < displayAccountsBindingSource.Count)
+            {
+                displayAccountsBindingSource_CurrentChanged(sender, e);
+            }
         }
 
         //Edits the currently selected deposit slip.
