@@ -120,15 +120,6 @@ namespace DepositWiz
             // 
             // grdDepositItems
             // 
-            this.grdDepositItems.AutoGenerateColumns = false;
-            this.grdDepositItems.AllowUserToAddRows = false;
-            this.grdDepositItems.Columns.AddRange(new DataGridViewColumn[] { this.colTransactionType, this.colName, this.colCheckNumber, this.colCheckDate, this.colAmount });
-            this.grdDepositItems.DataSource = this.depositItemsBindingSource;
-            this.grdDepositItems.Dock = DockStyle.Fill;
-            this.grdDepositItems.Name = "grdDepositItems";
-            this.grdDepositItems.CellFormatting += new DataGridViewCellFormattingEventHandler(this.grdDepositItems_CellFormatting);
-            this.grdDepositItems.CellValueChanged += new DataGridViewCellEventHandler(this.grdDepositItems_CellValueChanged);
-            this.grdDepositItems.DataError += new DataGridViewDataErrorEventHandler(this.grdDepositItems_DataError);
             this.colTransactionType.DataPropertyName = "TransactionType";
             this.colTransactionType.HeaderText = "Type";
             this.colTransactionType.Width = 120;
@@ -145,6 +136,16 @@ namespace DepositWiz
             this.colAmount.DefaultCellStyle.Format = "N2";
             this.colAmount.HeaderText = "Amount";
             this.colAmount.Width = 90;
+            this.depositItemsBindingSource.DataSource = typeof(ProviderLib.BusinessLogicLayerV2.DepositItem);
+            this.grdDepositItems.AutoGenerateColumns = false;
+            this.grdDepositItems.AllowUserToAddRows = false;
+            this.grdDepositItems.Columns.AddRange(new DataGridViewColumn[] { this.colTransactionType, this.colName, this.colCheckNumber, this.colCheckDate, this.colAmount });
+            this.grdDepositItems.DataSource = this.depositItemsBindingSource;
+            this.grdDepositItems.Dock = DockStyle.Fill;
+            this.grdDepositItems.Name = "grdDepositItems";
+            this.grdDepositItems.CellFormatting += new DataGridViewCellFormattingEventHandler(this.grdDepositItems_CellFormatting);
+            this.grdDepositItems.CellValueChanged += new DataGridViewCellEventHandler(this.grdDepositItems_CellValueChanged);
+            this.grdDepositItems.DataError += new DataGridViewDataErrorEventHandler(this.grdDepositItems_DataError);
             // 
             // lblTotals
             // 

@@ -226,6 +226,11 @@ namespace DepositWiz
         {
             if (e.RowIndex < 0 || e.RowIndex >= depositItemsBindingSource.Count)
                 return;
+            if (e.Value is TransactionType)
+            {
+                e.Value = StringEnum.GetStringValue((TransactionType)e.Value);
+                e.FormattingApplied = true;
+            }
             IDataErrorInfo item = depositItemsBindingSource[e.RowIndex] as IDataErrorInfo;
             string property = grdDepositItems.Columns[e.ColumnIndex].DataPropertyName;
             string error = item == null ? null : item[property];

@@ -45,6 +45,7 @@ namespace DepositWiz
             kmdSave = new KryptonButton();
             kmdClose = new KryptonButton();
             fastFillBindingSource = new BindingSource();
+            fastFillBindingSource.DataSource = typeof(FastFillEntry);
 
             colName.DataPropertyName = "Name";
             colName.HeaderText = "Name";
@@ -64,6 +65,7 @@ namespace DepositWiz
             grdFastFill.Dock = DockStyle.Fill;
             grdFastFill.Name = "grdFastFill";
             grdFastFill.DataError += new DataGridViewDataErrorEventHandler(grdFastFill_DataError);
+            grdFastFill.CellFormatting += new DataGridViewCellFormattingEventHandler(grdFastFill_CellFormatting);
 
             kmdAdd.Size = new Size(90, 28);
             kmdAdd.Values.Text = "Add";
@@ -152,6 +154,15 @@ namespace DepositWiz
             {
                 e.Cancel = true;
                 Hide();
+            }
+        }
+
+        private void grdFastFill_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value is TransactionType)
+            {
+                e.Value = StringEnum.GetStringValue((TransactionType)e.Value);
+                e.FormattingApplied = true;
             }
         }
 

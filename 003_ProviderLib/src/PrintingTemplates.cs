@@ -23,6 +23,7 @@ namespace ProviderLib
             using (ExtendedPrintPreviewDialogBox preview = new ExtendedPrintPreviewDialogBox())
             {
                 preview.Document = new DepositTicketDocument(slip);
+                preview.ClientSize = new Size(800, 600);
                 preview.ShowDialog(owner);
             }
         }
@@ -54,6 +55,7 @@ namespace ProviderLib
         private readonly PrintingTemplates.DepositSlipTemplate template;
         private readonly bool extendedTicket;
         private int pageNumber;
+        private float unitsPerPoint = 1f;
 
         public DepositTicketDocument(DepositSlip slip)
         {
@@ -102,6 +104,16 @@ namespace ProviderLib
             base.OnPrintPage(e);
             pageNumber++;
 
+            // Mono's printer output places text and shapes alike only in points, and its preview only
+            // in the default hundredths of an inch; sizes below are given in points.
+            if (!PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+            }
+            unitsPerPoint = PrintController.IsPreview ? 100f / 72f : 1f;
+            Rectangle margins = e.MarginBounds;
+            RectangleF bounds = new RectangleF(Pt(margins.X * 0.72f), Pt(margins.Y * 0.72f), Pt(margins.Width * 0.72f), Pt(margins.Height * 0.72f));
+
             bool colour = template == PrintingTemplates.DepositSlipTemplate.Default;
             Color ink = colour ? Color.DarkGreen : Color.Black;
             using (Font font = new Font(FontFamily.GenericSansSerif, 9f))
@@ -111,20 +123,20 @@ namespace ProviderLib
             {
                 if (pageNumber == 1)
                 {
-                    DrawTicket(e.Graphics, e.MarginBounds, colour, font, bold, inkBrush, inkPen);
+                    DrawTicket(e.Graphics, bounds, colour, font, bold, inkBrush, inkPen);
                 }
                 else
                 {
-                    DrawListing(e.Graphics, e.MarginBounds, font, bold, inkBrush, inkPen);
+                    DrawListing(e.Graphics, bounds, font, bold, inkBrush, inkPen);
                 }
             }
 
             e.HasMorePages = pageNumber == 1 && extendedTicket;
         }
 
-        private void DrawTicket(Graphics g, Rectangle bounds, bool colour, Font font, Font bold, Brush ink, Pen pen)
+        private void DrawTicket(Graphics g, RectangleF bounds, bool colour, Font font, Font bold, Brush ink, Pen pen)
         {
-            Rectangle ticket = new Rectangle(bounds.Left, bounds.Top, bounds.Width, 300);
+            RectangleF ticket = new RectangleF(bounds.Left, bounds.Top, bounds.Width, Pt(216));
             if (colour)
             {
                 using (Brush paper = new SolidBrush(Color.Honeydew))
@@ -132,11 +144,12 @@ namespace ProviderLib
                     g.FillRectangle(paper, ticket);
                 }
             }
-            g.DrawRectangle(pen, ticket);
+            g.DrawRectangle(pen, ticket.X, ticket.Y, ticket.Width, ticket.Height);
 
-            float x = ticket.Left + 10;
-            float y = ticket.Top + 10;
+            float x = ticket.Left + Pt(8);
+            float y = ticket.Top + Pt(8);
             g.DrawString(account.PersonalName, bold, ink, x, y);
+            y += bold.GetHeight(g) - font.GetHeight(g);
             foreach (string line in AddressLines(account.PersonalAddress))
             {
                 y += font.GetHeight(g);
@@ -157,9 +170,9 @@ namespace ProviderLib
             }
 
             float boxLeft = ticket.Left + ticket.Width / 2f;
-            float boxWidth = ticket.Width / 2f - 10;
-            float rowHeight = 28;
-            float rowTop = ticket.Top + 10;
+            float boxWidth = ticket.Width / 2f - Pt(8);
+            float rowHeight = Pt(20);
+            float rowTop = ticket.Top + Pt(8);
             foreach (KeyValuePair<string, decimal> amount in GetTicketAmounts())
             {
                 RectangleF row = new RectangleF(boxLeft, rowTop, boxWidth, rowHeight);
@@ -171,22 +184,22 @@ namespace ProviderLib
                     }
                 }
                 g.DrawRectangle(pen, row.X, row.Y, row.Width, row.Height);
-                g.DrawString(amount.Key, font, ink, row.X + 4, row.Y + 7);
-                g.DrawString(amount.Value.ToString("N2"), bold, ink, new RectangleF(row.X, row.Y + 6, row.Width - 6, row.Height),
+                g.DrawString(amount.Key, font, ink, row.X + Pt(3), row.Y + Pt(5));
+                g.DrawString(amount.Value.ToString("N2"), bold, ink, new RectangleF(row.X, row.Y + Pt(4), row.Width - Pt(4), row.Height),
                     new StringFormat { Alignment = StringAlignment.Far });
                 rowTop += rowHeight;
             }
 
             using (Font micr = SystemSettings.Instance.GetSpecialFont(SystemSettings.Instance.MicrFontSize))
             {
-                g.DrawString(account.MicrCode, micr, Brushes.Black, ticket.Left + 40, ticket.Bottom - micr.GetHeight(g) - 10);
+                g.DrawString(account.MicrCode, micr, Brushes.Black, ticket.Left + Pt(30), ticket.Bottom - micr.GetHeight(g) - Pt(8));
             }
         }
 
-        private void DrawListing(Graphics g, Rectangle bounds, Font font, Font bold, Brush ink, Pen pen)
+        private void DrawListing(Graphics g, RectangleF bounds, Font font, Font bold, Brush ink, Pen pen)
         {
             float y = bounds.Top;
-            float lineHeight = font.GetHeight(g) + 6;
+            float lineHeight = font.GetHeight(g) + Pt(4);
             g.DrawString("Check listing - " + account.AccountName + " - " + slip.DepositName, bold, ink, bounds.Left, y);
             y += 2 * lineHeight;
             DrawListingRow(g, bounds, y, "CHECK NO.", "NAME", "AMOUNT", bold, ink);
@@ -195,21 +208,26 @@ namespace ProviderLib
 
             foreach (DepositItem item in GetListedItems())
             {
-                y += 4;
+                y += Pt(3);
                 DrawListingRow(g, bounds, y, item.CheckNumber, item.Name, item.Amount.ToString("N2"), font, ink);
                 y += lineHeight;
             }
 
             g.DrawLine(pen, bounds.Left, y, bounds.Right, y);
-            DrawListingRow(g, bounds, y + 4, "", "TOTAL", slip.GetTotalDepositingChecks().ToString("N2"), bold, ink);
+            DrawListingRow(g, bounds, y + Pt(3), "", "TOTAL", slip.GetTotalDepositingChecks().ToString("N2"), bold, ink);
         }
 
-        private static void DrawListingRow(Graphics g, Rectangle bounds, float y, string number, string name, string amount, Font font, Brush ink)
+        private void DrawListingRow(Graphics g, RectangleF bounds, float y, string number, string name, string amount, Font font, Brush ink)
         {
             g.DrawString(number, font, ink, bounds.Left, y);
-            g.DrawString(name, font, ink, bounds.Left + 120, y);
-            g.DrawString(amount, font, ink, new RectangleF(bounds.Left, y, bounds.Width, font.GetHeight(g) + 4),
+            g.DrawString(name, font, ink, bounds.Left + Pt(86), y);
+            g.DrawString(amount, font, ink, new RectangleF(bounds.Left, y, bounds.Width, font.GetHeight(g) + Pt(3)),
                 new StringFormat { Alignment = StringAlignment.Far });
+        }
+
+        private float Pt(float points)
+        {
+            return points * unitsPerPoint;
         }
 
         private static IEnumerable<string> AddressLines(Address address)
