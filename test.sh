@@ -9,7 +9,14 @@ dotnet build DepositWiz.slnx -nologo -v quiet || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 # The tests keep their settings file under a temporary HOME, never the user's own.
 test_home="$(mktemp -d)"
-HOME="$test_home" XDG_CONFIG_HOME= MONO_IOMAP=all xvfb-run -a mono "$runner" \
+
+# The DepositWiz server stand-in (localhost\DEPOSITWIZ) on a new database, for the network tests.
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --database "$test_home/DepositWiz.db" > "$test_home/server.log" 2>&1 &
+server=$!
+trap 'kill $server 2>/dev/null' EXIT
+for i in $(seq 1 50); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
+
+HOME="$test_home" XDG_CONFIG_HOME= MONO_IOMAP=all timeout 1800 xvfb-run -a mono "$runner" \
     tests/DepositWiz.Tests/bin/Debug/net48/DepositWiz.Tests.dll -noshadow 2>&1 | tee "$test_home/run.log"
 status=${PIPESTATUS[0]}
 

@@ -137,11 +137,27 @@ namespace DepositWiz
             if (this.GetCurrentDepositAccount() != da)
             {
                 depositAccountsBindingSource.DataSource = da;
+                BindAddressFields(da);
                 this.errorProvider1.DataSource = this.depositAccountsBindingSource;
                 ReDrawMICRPreview();
                 // Update is enabled at once, because setting a new data source does not fire the
                 // TextChanged handlers that normally enable it.
                 kmdUpdate.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Binds the address fields to the account itself: Mono keeps a binding source's nested
+        /// members (BankAddress.City) on the account it first showed.
+        /// </summary>
+        private void BindAddressFields(DepositAccount da)
+        {
+            foreach (Control field in new Control[] { address1TextBox, address2TextBox, cityTextBox, stateTextBox, zipCodeTextBox,
+                personalAddress1TextBox, personalAddress2TextBox, personalCityTextBox, personalStateTextBox, PersonalZipTextBox })
+            {
+                Binding binding = field.DataBindings[0];
+                field.DataBindings.Remove(binding);
+                field.DataBindings.Add(new Binding(binding.PropertyName, da, binding.BindingMemberInfo.BindingMember, true));
             }
         }
 

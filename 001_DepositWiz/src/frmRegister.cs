@@ -121,7 +121,13 @@ namespace DepositWiz
         private void kmdContinue_Click(object sender, EventArgs e)
         {
             Hide();
-            new frmMain().Show();
+            using (frmMain main = new frmMain())
+            {
+                main.ShowDialog();
+            }
+            // Closing the main window ends the program: under Mono its Application.Exit ends only
+            // that window's loop, not this hidden window's.
+            Environment.Exit(0);
         }
 
         private void kmdExit_Click(object sender, EventArgs e)

@@ -14,14 +14,32 @@ namespace Castle.ActiveRecord
     [Serializable]
     public abstract class ActiveRecordBase
     {
+        /// <summary>
+        /// Runs the work in a session and a transaction. When it fails, the transaction is rolled
+        /// back and the objects it inserted get their unsaved identifier back, so that a later save
+        /// inserts them again.
+        /// </summary>
         protected static void Execute(Action<ISession> work, string what)
         {
+            InsertedEntities inserted = new InsertedEntities();
             try
             {
-                using (ISession session = ActiveRecordStarter.OpenSession())
+                using (ISession session = ActiveRecordStarter.OpenSession(inserted))
+                using (ITransaction transaction = session.BeginTransaction())
                 {
-                    work(session);
-                    session.Flush();
+                    try
+                    {
+                        work(session);
+                        session.Flush();
+                        transaction.Commit();
+                    }
+                    catch
+                    {
+                        transaction.Rollback();
+                        foreach (object entity in inserted.Entities)
+                            ActiveRecordStarter.ResetIdentifier(entity);
+                        throw;
+                    }
                 }
             }
             catch (ActiveRecordException)
@@ -30,7 +48,27 @@ namespace Castle.ActiveRecord
             }
             catch (Exception e)
             {
-                throw new ActiveRecordException("Could not " + what + ": " + e.Message, e);
+                // NHibernate reports a reference to an unsaved object as a TransientObjectException,
+                // which it may wrap (e.g. in a PropertyValueException while building the insert).
+                Exception original = e;
+                for (Exception inner = e; inner != null; inner = inner.InnerException)
+                {
+                    if (inner is TransientObjectException)
+                        original = inner;
+                }
+                throw new ActiveRecordException("Could not " + what + ": " + original.Message, original);
+            }
+        }
+
+        /// <summary>Notes each object that a session inserts.</summary>
+        internal class InsertedEntities : EmptyInterceptor
+        {
+            public readonly List<object> Entities = new List<object>();
+
+            public override bool OnSave(object entity, object id, object[] state, string[] propertyNames, NHibernate.Type.IType[] types)
+            {
+                Entities.Add(entity);
+                return false;
             }
         }
     }

@@ -39,11 +39,17 @@ namespace Castle.ActiveRecord
             sessionFactory = configuration.BuildSessionFactory();
         }
 
-        internal static ISession OpenSession()
+        internal static ISession OpenSession(IInterceptor interceptor)
         {
             if (sessionFactory == null)
                 throw new ActiveRecordException("ActiveRecordStarter.Initialize has not been called.", null);
-            return sessionFactory.OpenSession();
+            return sessionFactory.WithOptions().Interceptor(interceptor).OpenSession();
+        }
+
+        /// <summary>Gives an object its unsaved identifier (0) back.</summary>
+        internal static void ResetIdentifier(object entity)
+        {
+            sessionFactory.GetClassMetadata(entity.GetType()).SetIdentifier(entity, 0);
         }
 
         /// <summary>The hbm.xml mapping of one [ActiveRecord] class, its members in declaration order.</summary>

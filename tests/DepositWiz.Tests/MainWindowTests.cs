@@ -113,10 +113,20 @@ namespace DepositWiz.Tests
                 Assert.Equal("", account.MicrCode);
                 Assert.Equal("MICR code cannot be empty.", errors.GetError(micr));
 
+                Ui.Click(main, "kmdAddNewDepositAccount");
+                DepositAccount second = DepositAccountBLL.Instance.DepositAccounts[1];
+                TextBox city = Ui.Get<TextBox>(editor, "cityTextBox");
+                city.Text = "Springfield";
+                city.DataBindings[0].WriteValue();
+                Assert.Equal("Springfield", second.BankAddress.City);
+                Assert.Equal("", account.BankAddress.City);
+                Ui.Get<BindingSource>(main, "displayAccountsBindingSource").Position = 0;
+                Assert.Equal("", city.Text);
+
                 account.AccountName = "Savings";
                 Ui.Click(editor, "kmdUpdate");
                 SystemSettings.Instance.LoadSettings();
-                Assert.Equal("Savings", SystemSettings.Instance.DepositAccountsV2.Single().AccountName);
+                Assert.Equal("Savings", SystemSettings.Instance.DepositAccountsV2[0].AccountName);
             }
             finally
             {
