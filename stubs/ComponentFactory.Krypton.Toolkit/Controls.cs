@@ -184,8 +184,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public new KryptonGroupPanel Panel1 { get; private set; }
         public new KryptonGroupPanel Panel2 { get; private set; }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        public new void BeginInit() { }
+        public new void EndInit() { }
     }
 
     /// <summary>A bordered container whose Panel holds the children.</summary>

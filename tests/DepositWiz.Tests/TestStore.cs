@@ -21,6 +21,7 @@ namespace DepositWiz.Tests
             ClearSingleton(typeof(SystemSettings), "instance");
             ClearSingleton(typeof(DepositAccountBLL), "depositAcountBLL");
             ClearSingleton(typeof(FastFillBLL), "fastFillBLL");
+            ClearSingleton(typeof(frmMain), "mainWindow");
         }
 
         static void ClearSingleton(System.Type type, string field)
