@@ -134,10 +134,10 @@ namespace DepositWiz
         public void EditDepositAccount(DepositAccount da)
         {
             ChangeHeaderDiscription("Edit any of the following information for your deposit account");
+            BindAddressFields(da);
             if (this.GetCurrentDepositAccount() != da)
             {
                 depositAccountsBindingSource.DataSource = da;
-                BindAddressFields(da);
                 this.errorProvider1.DataSource = this.depositAccountsBindingSource;
                 ReDrawMICRPreview();
                 // Update is enabled at once, because setting a new data source does not fire the
