@@ -22,9 +22,7 @@ namespace DepositWiz
         public DepositSlipEditorControl()
         {
             InitializeComponent();
-            colTransactionType.DataSource = StringEnum.ConvertEnumForBinding(TransactionType.Cash);
-            colTransactionType.DisplayMember = "DisplayText";
-            colTransactionType.ValueMember = "Value";
+            GuiHelper.ShowTransactionTypes(grdDepositItems, colTransactionType);
             depositItemsBindingSource.ListChanged += depositItemsBindingSource_ListChanged;
         }
 
@@ -33,11 +31,6 @@ namespace DepositWiz
         {
             add { onUpdate = (GenericEventHandler<DepositSlipEditorControl>)Delegate.Combine(onUpdate, value); }
             remove { onUpdate = (GenericEventHandler<DepositSlipEditorControl>)Delegate.Remove(onUpdate, value); }
-        }
-
-        public DepositSlip CurrentDepositSlip
-        {
-            get { return depositSlip; }
         }
 
         public void EditDepositSlip(DepositSlip ds)
@@ -226,11 +219,6 @@ namespace DepositWiz
         {
             if (e.RowIndex < 0 || e.RowIndex >= depositItemsBindingSource.Count)
                 return;
-            if (e.Value is TransactionType)
-            {
-                e.Value = StringEnum.GetStringValue((TransactionType)e.Value);
-                e.FormattingApplied = true;
-            }
             IDataErrorInfo item = depositItemsBindingSource[e.RowIndex] as IDataErrorInfo;
             string property = grdDepositItems.Columns[e.ColumnIndex].DataPropertyName;
             string error = item == null ? null : item[property];

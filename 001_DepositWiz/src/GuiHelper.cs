@@ -1,6 +1,8 @@
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
+using DepositWiz.Definitions;
+using DepositWiz.Util;
 
 namespace DepositWiz
 {
@@ -16,6 +18,25 @@ namespace DepositWiz
                 return LicenseManager.UsageMode != LicenseUsageMode.Designtime &&
                     Process.GetCurrentProcess().ProcessName != "devenv";
             }
+        }
+
+        /// <summary>
+        /// Lists the transaction types by their labels in a grid's type column, also where the cell
+        /// is not being edited (Mono shows the enum's name there).
+        /// </summary>
+        public static void ShowTransactionTypes(DataGridView grid, DataGridViewComboBoxColumn column)
+        {
+            column.DataSource = StringEnum.ConvertEnumForBinding(TransactionType.Cash);
+            column.DisplayMember = "DisplayText";
+            column.ValueMember = "Value";
+            grid.CellFormatting += (sender, e) =>
+            {
+                if (e.Value is TransactionType)
+                {
+                    e.Value = StringEnum.GetStringValue((TransactionType)e.Value);
+                    e.FormattingApplied = true;
+                }
+            };
         }
 
         /// <summary>

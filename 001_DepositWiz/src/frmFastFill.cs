@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using DepositWiz.Definitions;
-using DepositWiz.Util;
 using ProviderLib.BusinessLogicLayerV2;
 
 namespace DepositWiz
@@ -28,9 +26,7 @@ namespace DepositWiz
         public frmFastFill()
         {
             InitializeComponent();
-            colTransactionType.DataSource = StringEnum.ConvertEnumForBinding(TransactionType.Cash);
-            colTransactionType.DisplayMember = "DisplayText";
-            colTransactionType.ValueMember = "Value";
+            GuiHelper.ShowTransactionTypes(grdFastFill, colTransactionType);
         }
 
         private void InitializeComponent()
@@ -65,7 +61,6 @@ namespace DepositWiz
             grdFastFill.Dock = DockStyle.Fill;
             grdFastFill.Name = "grdFastFill";
             grdFastFill.DataError += new DataGridViewDataErrorEventHandler(grdFastFill_DataError);
-            grdFastFill.CellFormatting += new DataGridViewCellFormattingEventHandler(grdFastFill_CellFormatting);
 
             kmdAdd.Size = new Size(90, 28);
             kmdAdd.Values.Text = "Add";
@@ -154,15 +149,6 @@ namespace DepositWiz
             {
                 e.Cancel = true;
                 Hide();
-            }
-        }
-
-        private void grdFastFill_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            if (e.Value is TransactionType)
-            {
-                e.Value = StringEnum.GetStringValue((TransactionType)e.Value);
-                e.FormattingApplied = true;
             }
         }
 

@@ -53,7 +53,7 @@ namespace Castle.ActiveRecord
         }
 
         /// <summary>The hbm.xml mapping of one [ActiveRecord] class, its members in declaration order.</summary>
-        public static string GetMapping(Type type)
+        static string GetMapping(Type type)
         {
             ActiveRecordAttribute record = (ActiveRecordAttribute)type.GetCustomAttributes(typeof(ActiveRecordAttribute), false)[0];
             StringBuilder xml = new StringBuilder();

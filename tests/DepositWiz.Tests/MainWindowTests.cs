@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Castle.ActiveRecord.Framework;
 using DepositWiz.Definitions;
@@ -17,11 +16,7 @@ namespace DepositWiz.Tests
         [Fact]
         public void StartingInLocalModeMapsTheModelWithoutADatabase()
         {
-            MethodInfo configure = typeof(frmMain).Assembly.GetType("DepositWiz.Program")
-                .GetMethod("GetInPlaceActiveRecordConfigration", BindingFlags.Static | BindingFlags.NonPublic);
-            IConfigurationSource source = (IConfigurationSource)configure.Invoke(null, null);
-
-            Castle.ActiveRecord.ActiveRecordStarter.Initialize(Assembly.Load("ProviderLib"), source);
+            Ui.InitializeActiveRecordAsProgram();
 
             Assert.Equal("", SystemSettings.Instance.NetworkConnectionString);
             Assert.IsType<ActiveRecordException>(Record.Exception(() => DepositAccount.FindAll()));

@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Castle.ActiveRecord.Framework;
 using DepositWiz.Definitions;
 using ProviderLib;
 using ProviderLib.BusinessLogicLayerV2;
@@ -23,9 +21,7 @@ namespace DepositWiz.Tests
         {
             SystemSettings.Instance.UseNetworkDataSource = true;
             SystemSettings.Instance.NetworkConnectionString = connectionString;
-            MethodInfo configure = typeof(frmMain).Assembly.GetType("DepositWiz.Program")
-                .GetMethod("GetInPlaceActiveRecordConfigration", BindingFlags.Static | BindingFlags.NonPublic);
-            Castle.ActiveRecord.ActiveRecordStarter.Initialize(Assembly.Load("ProviderLib"), (IConfigurationSource)configure.Invoke(null, null));
+            Ui.InitializeActiveRecordAsProgram();
         }
 
         [Fact]

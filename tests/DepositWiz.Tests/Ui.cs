@@ -30,6 +30,15 @@ namespace DepositWiz.Tests
             return owner.GetType().GetMethod(method, Any).Invoke(owner, args);
         }
 
+        /// <summary>Maps the model with the configuration Program.Main builds from the settings.</summary>
+        public static void InitializeActiveRecordAsProgram()
+        {
+            MethodInfo configure = typeof(frmMain).Assembly.GetType("DepositWiz.Program")
+                .GetMethod("GetInPlaceActiveRecordConfigration", BindingFlags.Static | BindingFlags.NonPublic);
+            Castle.ActiveRecord.ActiveRecordStarter.Initialize(Assembly.Load("ProviderLib"),
+                (Castle.ActiveRecord.Framework.IConfigurationSource)configure.Invoke(null, null));
+        }
+
         /// <summary>Shows the main window as Program.Main does after the trial window.</summary>
         public static frmMain ShowMain()
         {
