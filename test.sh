@@ -1,13 +1,14 @@
 #!/usr/bin/env bash
 # Builds every project of the solution and runs all tests under Mono with a display (Xvfb).
-# Prints "N passed, N failed" and exits non-zero when anything fails.
+# Prints "N passed, N failed, N skipped" and exits non-zero when anything fails.
 set -uo pipefail
 cd "$(dirname "$0")"
 
 dotnet build DepositWiz.slnx -nologo -v quiet || exit 1
 
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-# The tests keep their settings file under a temporary HOME, never the user's own.
+# A temporary folder for the server stand-in's database and the run's logs; the tests keep their
+# settings file in a temporary folder of their own.
 test_home="$(mktemp -d)"
 
 # The DepositWiz server stand-in (localhost\DEPOSITWIZ) on a new database, for the network tests.
@@ -16,7 +17,7 @@ server=$!
 trap 'kill $server 2>/dev/null' EXIT
 for i in $(seq 1 50); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 
-HOME="$test_home" XDG_CONFIG_HOME= MONO_IOMAP=all timeout 1800 xvfb-run -a mono "$runner" \
+HOME="$test_home" MONO_IOMAP=all timeout 1800 xvfb-run -a mono "$runner" \
     tests/DepositWiz.Tests/bin/Debug/net48/DepositWiz.Tests.dll -noshadow 2>&1 | tee "$test_home/run.log"
 status=${PIPESTATUS[0]}
 

@@ -128,8 +128,9 @@ namespace DepositWiz
         }
 
         /// <summary>
-        /// A new account is bound only when it differs from the current one. The error provider is
-        /// then pointed at the binding source again so its messages follow the new data source.
+        /// The address fields are bound to the account on every call; the binding source takes a new
+        /// account only when it differs from the current one. The error provider is then pointed at
+        /// the binding source again so its messages follow the new data source.
         /// </summary>
         public void EditDepositAccount(DepositAccount da)
         {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using DepositWiz.Definitions;
@@ -226,10 +225,6 @@ namespace DepositWiz
             if (cell.ErrorText != (error ?? ""))
             {
                 cell.ErrorText = error ?? "";
-            }
-            if (!string.IsNullOrEmpty(error))
-            {
-                e.CellStyle.BackColor = Color.MistyRose;
             }
         }
 

@@ -19,7 +19,6 @@ namespace DepositWiz
         private FlowLayoutPanel flowButtons;
         private KryptonButton kmdAdd;
         private KryptonButton kmdRemove;
-        private KryptonButton kmdSave;
         private KryptonButton kmdClose;
         private BindingSource fastFillBindingSource;
 
@@ -38,7 +37,6 @@ namespace DepositWiz
             flowButtons = new FlowLayoutPanel();
             kmdAdd = new KryptonButton();
             kmdRemove = new KryptonButton();
-            kmdSave = new KryptonButton();
             kmdClose = new KryptonButton();
             fastFillBindingSource = new BindingSource();
             fastFillBindingSource.DataSource = typeof(FastFillEntry);
@@ -68,14 +66,11 @@ namespace DepositWiz
             kmdRemove.Size = new Size(90, 28);
             kmdRemove.Values.Text = "Remove";
             kmdRemove.Click += new EventHandler(kmdRemove_Click);
-            kmdSave.Size = new Size(90, 28);
-            kmdSave.Values.Text = "Save";
-            kmdSave.Click += new EventHandler(kmdSave_Click);
             kmdClose.Size = new Size(90, 28);
             kmdClose.Values.Text = "Close";
             kmdClose.Click += new EventHandler(kmdClose_Click);
 
-            flowButtons.Controls.AddRange(new Control[] { kmdAdd, kmdRemove, kmdSave, kmdClose });
+            flowButtons.Controls.AddRange(new Control[] { kmdAdd, kmdRemove, kmdClose });
             flowButtons.Dock = DockStyle.Bottom;
             flowButtons.Height = 36;
 
@@ -129,13 +124,6 @@ namespace DepositWiz
             {
                 fastFillBindingSource.RemoveCurrent();
             }
-        }
-
-        private void kmdSave_Click(object sender, EventArgs e)
-        {
-            grdFastFill.EndEdit();
-            fastFillBindingSource.EndEdit();
-            FastFillBLL.Instance.Save();
         }
 
         private void kmdClose_Click(object sender, EventArgs e)

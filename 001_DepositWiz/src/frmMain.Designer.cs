@@ -671,6 +671,7 @@ namespace DepositWiz
             this.lstDepositAccounts.Name = "lstDepositAccounts";
             this.lstDepositAccounts.Size = new System.Drawing.Size(216, 134);
             this.lstDepositAccounts.TabIndex = 6;
+            this.lstDepositAccounts.ContextMenuStrip = this.ctxAccounts;
             this.lstDepositAccounts.Click += new System.EventHandler(this.lstDepositAccounts_Click);
             // 
             // khgDepositSlips
@@ -724,6 +725,7 @@ namespace DepositWiz
             this.lstDepositSlips.Name = "lstDepositSlips";
             this.lstDepositSlips.Size = new System.Drawing.Size(216, 186);
             this.lstDepositSlips.TabIndex = 7;
+            this.lstDepositSlips.ContextMenuStrip = this.ctxDepositSlips;
             this.lstDepositSlips.Click += new System.EventHandler(this.lstDepositSlips_Click);
             // 
             // flowDepositSlips

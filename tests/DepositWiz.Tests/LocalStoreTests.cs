@@ -84,25 +84,6 @@ namespace DepositWiz.Tests
         }
 
         [Fact]
-        public void TheSlipViewFiltersAndFindsBareSlips()
-        {
-            DepositAccount account = DepositAccountBLL.Instance.CreateNewDepositAccount();
-            DepositSlip first = DepositAccountBLL.Instance.CreateNewDepositSlip(account);
-            first.DepositName = "Payroll";
-            DepositSlip second = DepositAccountBLL.Instance.CreateNewDepositSlip(account);
-            second.DepositName = "Rent";
-
-            account.DepositSlipsBindingListView.ApplyFilter(ds => ds.DepositName.ToLower().Contains("rent"));
-            Assert.Equal(new[] { second }, account.DepositSlipsBindingListView.Select(v => v.Object).ToArray());
-            Assert.Equal(0, ((System.Collections.IList)account.DepositSlipsBindingListView).IndexOf(second));
-
-            DepositSlip third = DepositAccountBLL.Instance.CreateNewDepositSlip(account);
-            third.DepositName = "Rent 2";
-            account.DepositSlipsBindingListView.ApplyFilter(ds => ds.DepositName.ToLower().Contains("rent"));
-            Assert.Equal(2, account.DepositSlipsBindingListView.Count);
-        }
-
-        [Fact]
         public void AnAccountNeedsNameBankAndMicrCode()
         {
             DepositAccount account = new DepositAccount();

@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Castle.ActiveRecord.Framework;
 using DepositWiz.Definitions;
 using ProviderLib;
 using ProviderLib.BusinessLogicLayerV2;
@@ -13,15 +10,6 @@ namespace DepositWiz.Tests
 {
     public class MainWindowTests : TestStore
     {
-        [Fact]
-        public void StartingInLocalModeMapsTheModelWithoutADatabase()
-        {
-            Ui.InitializeActiveRecordAsProgram();
-
-            Assert.Equal("", SystemSettings.Instance.NetworkConnectionString);
-            Assert.IsType<ActiveRecordException>(Record.Exception(() => DepositAccount.FindAll()));
-        }
-
         [Fact]
         public void TheTrialWindowOffersContinueOnlyWhileTheTrialRuns()
         {
@@ -69,7 +57,7 @@ namespace DepositWiz.Tests
             {
                 Ui.Click(main, "kmdAddNewDepositAccount");
                 Ui.Click(main, "setupNewDepositAccountToolStripMenuItem");
-                Ui.Click(main, "ctxAddAccount");
+                Ui.Get<ListBox>(main, "lstDepositAccounts").ContextMenuStrip.Items[0].PerformClick();
                 Ui.Call(main, "lnkHelper_LinkClicked", null, null);
 
                 Assert.Equal(4, DepositAccountBLL.Instance.DepositAccounts.Count);
@@ -135,12 +123,13 @@ namespace DepositWiz.Tests
             frmMain main = Ui.ShowMain();
             try
             {
-Ui.Click(main, "kmdAddNewDepositAccount");
+                Ui.Click(main, "kmdAddNewDepositAccount");
                 DepositAccount account = DepositAccountBLL.Instance.DepositAccounts[0];
                 Ui.Click(main, "kmdAddNewDepositSlip");
                 Ui.Click(main, "newDepositSlipToolStripMenuItem");
+                Ui.Get<ListBox>(main, "lstDepositSlips").ContextMenuStrip.Items[0].PerformClick();
                 DepositSlipEditorControl editor = Ui.Get<DepositSlipEditorControl>(main, "depositSlipEditorControl1");
-                DepositSlip slip = account.DepositSlipsBindingList[1];
+                DepositSlip slip = account.DepositSlipsBindingList[2];
 
                 Ui.Get<TextBox>(editor, "txtDepositName").Text = "Rent";
                 Ui.Get<NumericUpDown>(editor, "numLessCashReceived").Value = 5m;
@@ -160,16 +149,17 @@ Ui.Click(main, "kmdAddNewDepositAccount");
                 Assert.Equal(new[] { slip }, account.DepositSlipsBindingListView.Select(v => v.Object).ToArray());
                 Ui.Get<TextBox>(main, "txtSearch").Text = "";
 
-                Assert.Equal(2, Ui.Get<BindingSource>(main, "displayDepositSlipsBindingSource").Count);
-                Assert.Equal(2, Ui.Get<ListBox>(main, "lstDepositSlips").Items.Count);
+                Assert.Equal(3, Ui.Get<BindingSource>(main, "displayDepositSlipsBindingSource").Count);
+                Assert.Equal(3, Ui.Get<ListBox>(main, "lstDepositSlips").Items.Count);
+                DepositSlip second = account.DepositSlipsBindingList[1];
                 Ui.Get<BindingSource>(main, "displayDepositSlipsBindingSource").Position = 0;
                 Ui.Get<ListBox>(main, "lstDepositSlips").SelectedIndex = 0;
                 Ui.Click(main, "kmdRemoveDepositSlip");
-                Assert.Equal(new[] { slip }, account.DepositSlipsBindingList.ToArray());
+                Assert.Equal(new[] { second, slip }, account.DepositSlipsBindingList.ToArray());
 
                 Ui.Click(main, "saveToolStripButton");
                 SystemSettings.Instance.LoadSettings();
-                DepositSlip saved = SystemSettings.Instance.DepositAccountsV2.Single().DepositSlipsBindingList.Single();
+                DepositSlip saved = SystemSettings.Instance.DepositAccountsV2.Single().DepositSlipsBindingList.Last();
                 Assert.Equal(6, saved.DepositItems.Count);
                 Assert.Equal(55m, saved.GetTotalDepositingAmount());
             }

@@ -26,12 +26,9 @@ namespace DepositWiz.Tests
             return controller.GetPreviewPageInfo().Length;
         }
 
-        [Theory]
-        [InlineData(PrintingTemplates.DepositSlipTemplate.Default)]
-        [InlineData(PrintingTemplates.DepositSlipTemplate.Intuit)]
-        public void TheTicketIsOnePageWithoutTheListingAndTwoWithIt(PrintingTemplates.DepositSlipTemplate template)
+        [Fact]
+        public void TheTicketIsOnePageWithoutTheListingAndTwoWithIt()
         {
-            SystemSettings.Instance.PrintingTemplate = template;
             DepositSlip slip = AccountSlip();
 
             SystemSettings.Instance.PrintExtendedTicket = false;

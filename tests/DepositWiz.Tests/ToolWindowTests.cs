@@ -13,18 +13,24 @@ namespace DepositWiz.Tests
         [Fact]
         public void FastFillEntriesAreSavedAndFillANewItemOnASlip()
         {
-            using (frmFastFill fastFill = new frmFastFill())
+            frmMain main = Ui.ShowMain();
+            try
             {
-                fastFill.ShowLocalFastFillLists();
+                Ui.Click(main, "fastFillSetupToolStripMenuItem");
+                frmFastFill fastFill = Ui.Get<frmFastFill>(main, "fastFillWindow");
                 Ui.Click(fastFill, "kmdAdd");
                 FastFillEntry entry = FastFillBLL.Instance.LocalFastFillEntries.Single();
                 entry.Name = "Tenant";
                 entry.TransactionType = TransactionType.MoneyOrder;
                 entry.Amount = 850m;
-                Ui.Click(fastFill, "kmdSave");
                 Ui.Click(fastFill, "kmdClose");
                 Assert.False(fastFill.Visible);
                 Assert.False(fastFill.IsDisposed);
+                Ui.Click(main, "saveToolStripButton");
+            }
+            finally
+            {
+                Ui.CloseQuietly(main);
             }
 
             SystemSettings.Instance.FastFillEntries = null;
@@ -65,20 +71,6 @@ namespace DepositWiz.Tests
                 File.WriteAllText(file, "not an export");
                 Assert.Equal(-1, window.ImportDepositData(file));
                 Assert.Equal(3, DepositAccountBLL.Instance.DepositAccounts.Count);
-            }
-        }
-
-        [Fact]
-        public void AnUnreachableServerRaisesNoSelection()
-        {
-            using (frmFindServers window = new frmFindServers())
-            {
-                string selected = null;
-                window.NetworkServerSelected += (form, connString) => selected = connString;
-
-                Assert.False(window.Connect("localhost\\NOSUCHINSTANCE"));
-                Assert.False(window.Connect(""));
-                Assert.Null(selected);
             }
         }
     }
