@@ -489,6 +489,9 @@ namespace DepositWiz
 
         private void kmdCancel_Click(object sender, EventArgs e)
         {
+            // Unticking networking or choosing a server wrote the string at once; Cancel puts back
+            // the one read at load.
+            SystemSettings.Instance.NetworkConnectionString = oldNetworkString;
             this.Close();
         }
 
@@ -509,10 +512,12 @@ namespace DepositWiz
 
         private void kmdFindServers_Click(object sender, EventArgs e)
         {
-            frmFindServers formFindServers = new frmFindServers();
-            this.AddOwnedForm(formFindServers);
-            formFindServers.NetworkServerSelected += new GenericEventHandler<frmFindServers, string>(servers_NetworkServerSelected);
-            formFindServers.ShowDialog();
+            using (frmFindServers formFindServers = new frmFindServers())
+            {
+                this.AddOwnedForm(formFindServers);
+                formFindServers.NetworkServerSelected += new GenericEventHandler<frmFindServers, string>(servers_NetworkServerSelected);
+                formFindServers.ShowDialog();
+            }
         }
 
         void servers_NetworkServerSelected(frmFindServers form, string connString)

@@ -109,22 +109,24 @@ namespace ProviderLib
 
         public static Version GetDatabaseVersion(string connStr)
         {
-            SqlConnection connection = OpenDatabaseConnection(connStr);
-            
-            SqlCommand command = connection.CreateCommand();
-            // Get Database version stored within a table
-            command.CommandText = @"SELECT Name as PropertyName, Value as Version
-                                    FROM ::fn_listextendedproperty('DatabaseVersion', default, default, default, default, default, default)";
-            command.CommandType = CommandType.Text;
-            SqlDataReader reader = command.ExecuteReader();
             string versionStr = "0.0.0.0";  // Default version
-            if (reader.Read())
+            // The connection and reader are closed even when the query or the read throws.
+            using (SqlConnection connection = OpenDatabaseConnection(connStr))
+            using (SqlCommand command = connection.CreateCommand())
             {
-                versionStr = reader.GetString(reader.GetOrdinal("Version"));
+                // Get Database version stored within a table
+                command.CommandText = @"SELECT Name as PropertyName, Value as Version
+                                    FROM ::fn_listextendedproperty('DatabaseVersion', default, default, default, default, default, default)";
+                command.CommandType = CommandType.Text;
+                using (SqlDataReader reader = command.ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        versionStr = reader.GetString(reader.GetOrdinal("Version"));
+                    }
+                }
             }
-            reader.Close();
-            connection.Close();
-            
+
             // Throws if the stored text is not of the form major.minor[.build[.revision]].
             Version version = new Version(versionStr);
             return version;

@@ -54,6 +54,11 @@ namespace DepositWiz.Tests
             DepositItem cash = new DepositItem { Name = "Till", Amount = 20m };
             cash.TransactionType = TransactionType.Cash;
             Assert.Null(cash.CheckDepositItemPrereqs());
+
+            // A check left without a date needs none once it becomes a money order.
+            check.CheckDate = "";
+            check.TransactionType = TransactionType.MoneyOrder;
+            Assert.Null(check.CheckDepositItemPrereqs());
         }
     }
 }

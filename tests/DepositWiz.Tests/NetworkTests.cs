@@ -43,6 +43,16 @@ namespace DepositWiz.Tests
                 Assert.Equal("Successfully connected to server!", Ui.Get<Label>(options, "lblStatus").Text);
             }
             Assert.Equal(Server, SystemSettings.Instance.NetworkConnectionString);
+
+            // Unticking networking and then cancelling keeps the server in use.
+            SystemSettings.Instance.UseNetworkDataSource = true;
+            using (frmOptions options = new frmOptions())
+            {
+                options.Show();
+                Ui.Get<CheckBox>(options, "chkUseNetworking").Checked = false;
+                Ui.Click(options, "kmdCancel");
+            }
+            Assert.Equal(Server, SystemSettings.Instance.NetworkConnectionString);
             Assert.True(NetworkHelper.VerifyConnection(Server));
             Assert.True(NetworkHelper.IsDatabaseCompatible(Server));
         }

@@ -264,9 +264,9 @@ namespace ProviderLib.BusinessLogicLayerV2
                         DepositItem di = new DepositItem();
                         // The amounts run from 100 to 109.
                         di.Amount = (decimal)(100 + k);
-                        // The check date is tomorrow, stored as text in the format of the current
-                        // culture.
-                        di.CheckDate = (DateTime.Now.AddDays(1)).ToString();
+                        // The check date is tomorrow, stored as text in the invariant culture's
+                        // month-first format.
+                        di.CheckDate = (DateTime.Now.AddDays(1)).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         di.CheckNumber = (1000 + k).ToString();
                         // (k % 5) + 1 cycles through the values 1 to 5: k=0 gives 1, k=4 gives 5,
                         // and k=5 gives 1 again.
@@ -300,17 +300,23 @@ namespace ProviderLib.BusinessLogicLayerV2
             else if (this.NetworkDepositAccounts != null &&
                 this.NetworkDepositAccounts.Contains(depositAccount))
             {
-                NetworkDepositAccounts.Remove(depositAccount);
-                // Database delete errors are swallowed. The account is already out of the list, so
-                // it disappears from the user's view either way.
+                // The account leaves the list only once the database has deleted it; a failed
+                // delete is shown and leaves the account and its slips as they are.
                 try
                 {
                     depositAccount.Delete();
                 }
                 catch
-                { }
+                {
+                    MessageBox.Show("There was a problem deleting the deposit account '" + depositAccount.AccountName +
+                      "'.  Please make sure the DepositWiz server is online.", "Delete Error",
+                      MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                NetworkDepositAccounts.Remove(depositAccount);
             }
-            // The slips are cleared in every case, even when the account was in neither list.
+            // The slips are cleared unless the network delete failed, even when the account was in
+            // neither list.
             depositAccount.DepositSlipsBindingList.Clear();
 
             //deletion of local deposit data source will not update the file immediately.  Data will

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections;
+using System.Globalization;
 
 using Castle.ActiveRecord;
 using DepositWiz.Definitions;
@@ -17,7 +18,7 @@ namespace ProviderLib.BusinessLogicLayerV2
         private TransactionType transactionType;
 
         private decimal amount = 0.0m;
-        private string checkDate = System.DateTime.Today.ToString("MM/dd/yyyy");
+        private string checkDate = System.DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
         private string name = "";
         private string checkNumber = "";
 
@@ -94,8 +95,9 @@ namespace ProviderLib.BusinessLogicLayerV2
                     }
                     try
                     {
-                        // This is to ensure that values entered are correct
-                        value = System.DateTime.Parse(value).ToString("MM/dd/yyyy");
+                        // This is to ensure that values entered are correct; the stored form is
+                        // month first in every culture.
+                        value = System.DateTime.Parse(value, CultureInfo.InvariantCulture).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                     }
                     catch
                     {
@@ -103,14 +105,19 @@ namespace ProviderLib.BusinessLogicLayerV2
                         value = "";
                     }
                 }
+                else
+                {
+                    // Other types need no date, so an empty one is no error.
+                    propErrors["CheckDate"] = string.Empty;
+                }
 
                 // Only show the date for checks
                 if (TransactionType == TransactionType.Cash)
                 {
-                    checkDate = "";
+                    value = "";
                 }
 
-                // For non-check types, any non-empty value clears the error and is stored as
+                // A date that parsed clears the error; other non-cash types store the value as
                 // given.
                 if (value != "")
                 {
