@@ -260,7 +260,7 @@ namespace DepositWiz
         /// </summary>
         private void kmdNum_Click(object sender, EventArgs e)
         {
-            var button = (sender as ComponentFactory.Krypton.Toolkit.KryptonButton );
+            var button = sender as ComponentFactory.Krypton.Toolkit.KryptonButton;
             string key = button.Name.Replace("kmdNum", "");
             if (key.ToLower().StartsWith("space"))
                 GetCurrentDepositAccount().MicrCode += " ";
@@ -288,8 +288,7 @@ namespace DepositWiz
 
             if (e.KeyChar <= '9' && e.KeyChar >= '0')
             {
-                var c = GetCurrentDepositAccount();
-                c.MicrCode += e.KeyChar;
+                GetCurrentDepositAccount().MicrCode += e.KeyChar;
             }
 
             // This runs even for rejected keys, so the text box is always rewritten from MicrCode.

@@ -128,8 +128,7 @@ namespace ProviderLib
             }
 
             // Throws if the stored text is not of the form major.minor[.build[.revision]].
-            Version version = new Version(versionStr);
-            return version;
+            return new Version(versionStr);
         }
 
         /// <summary>

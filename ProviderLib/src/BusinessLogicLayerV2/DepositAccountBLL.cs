@@ -263,7 +263,7 @@ namespace ProviderLib.BusinessLogicLayerV2
                     {
                         DepositItem di = new DepositItem();
                         // The amounts run from 100 to 109.
-                        di.Amount = (decimal)(100 + k);
+                        di.Amount = 100 + k;
                         // The check date is tomorrow, stored as text in the invariant culture's
                         // month-first format.
                         di.CheckDate = (DateTime.Now.AddDays(1)).ToString(System.Globalization.CultureInfo.InvariantCulture);
