@@ -149,7 +149,8 @@ namespace DepositWiz
 
         /// <summary>
         /// Binds the address fields to the account itself: Mono keeps a binding source's nested
-        /// members (BankAddress.City) on the account it first showed.
+        /// members (BankAddress.City) on the account it first showed. The old binding is set never
+        /// to write before it is removed, since Mono's Remove leaves it attached to its text box.
         /// </summary>
         private void BindAddressFields(DepositAccount da)
         {
@@ -157,6 +158,7 @@ namespace DepositWiz
                 personalAddress1TextBox, personalAddress2TextBox, personalCityTextBox, personalStateTextBox, PersonalZipTextBox })
             {
                 Binding binding = field.DataBindings[0];
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                 field.DataBindings.Remove(binding);
                 field.DataBindings.Add(new Binding(binding.PropertyName, da, binding.BindingMemberInfo.BindingMember, true));
             }

@@ -100,7 +100,7 @@ namespace DepositWiz.Tests
                 DepositAccount second = DepositAccountBLL.Instance.DepositAccounts[1];
                 TextBox city = Ui.Get<TextBox>(editor, "cityTextBox");
                 city.Text = "Springfield";
-                city.DataBindings[0].WriteValue();
+                editor.ValidateChildren();
                 Assert.Equal("Springfield", second.BankAddress.City);
                 Assert.Equal("", account.BankAddress.City);
                 Ui.Get<BindingSource>(main, "displayAccountsBindingSource").Position = 0;
